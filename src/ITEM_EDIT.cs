@@ -10,8 +10,8 @@ namespace DraleVo
         /// confirmed; callers read m_editedItem and m_password only when this is true.
         /// </summary>
         public bool m_is_ok;
-        public GARRAREX_NETWORK_CONFIG.UPNP_ITEM m_originItem;
-        public GARRAREX_NETWORK_CONFIG.UPNP_ITEM m_editedItem;
+        public TELEEYE_NETWORK_CONFIG.UPNP_ITEM m_originItem;
+        public TELEEYE_NETWORK_CONFIG.UPNP_ITEM m_editedItem;
         public string m_password;
 
         public ITEM_EDIT()
@@ -23,7 +23,7 @@ namespace DraleVo
         /// Fills the form from the given item; m_originItem is kept so Apply can compare against it
         /// and reuse its domain fields.
         /// </summary>
-        public ITEM_EDIT(GARRAREX_NETWORK_CONFIG.UPNP_ITEM item)
+        public ITEM_EDIT(TELEEYE_NETWORK_CONFIG.UPNP_ITEM item)
         {
             InitializeComponent();
             m_originItem = item;
@@ -101,7 +101,8 @@ namespace DraleVo
                 MessageBox.Show("Error: Invalid port!\nPlease try again.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            if (m_slink_checkbox.Checked && m_slink_addr_ebox.Text.Equals(""))
+            // Two empty sureLINK boxes read back as ".".
+            if (m_slink_checkbox.Checked && m_slink_addr_ebox.Text.Equals("."))
             {
                 MessageBox.Show("Error: sureLINK address must not be empty!\nPlease try again.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -128,9 +129,9 @@ namespace DraleVo
             return true;
         }
 
-        private GARRAREX_NETWORK_CONFIG.UPNP_ITEM get_edited_item()
+        private TELEEYE_NETWORK_CONFIG.UPNP_ITEM get_edited_item()
         {
-            GARRAREX_NETWORK_CONFIG.UPNP_ITEM item = new GARRAREX_NETWORK_CONFIG.UPNP_ITEM();
+            TELEEYE_NETWORK_CONFIG.UPNP_ITEM item = new TELEEYE_NETWORK_CONFIG.UPNP_ITEM();
             // An empty serial number is the failure signal that apply_setting checks for.
             item.m_serial_num = "";
             if (m_serial_num_label.Text.Equals(""))
@@ -169,7 +170,7 @@ namespace DraleVo
             return item;
         }
 
-        private bool is_upnp_item_equals(GARRAREX_NETWORK_CONFIG.UPNP_ITEM item1, GARRAREX_NETWORK_CONFIG.UPNP_ITEM item2)
+        private bool is_upnp_item_equals(TELEEYE_NETWORK_CONFIG.UPNP_ITEM item1, TELEEYE_NETWORK_CONFIG.UPNP_ITEM item2)
         {
             // An address of "." is treated as empty, so a device reporting "." and an empty box
             // count as unchanged.

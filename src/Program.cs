@@ -14,7 +14,7 @@ namespace DraleVo
             // Visual styles and text rendering must be set before the first window is created.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new GARRAREX_NETWORK_CONFIG());
+            Application.Run(new TELEEYE_NETWORK_CONFIG());
         }
     }
 }
