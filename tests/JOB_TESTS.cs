@@ -165,6 +165,15 @@ namespace DraleVo.Tests
             });
         }
 
+        private static Action<Form> type_code(string code)
+        {
+            return f =>
+            {
+                ((KEY_REQUEST_FORM)f).m_code.Text = code;
+                click(f, "m_ok");
+            };
+        }
+
         /// <summary>Answers the edit dialog with a new mask and then the password prompt.</summary>
         private static void edit_mask(TELEEYE_NETWORK_CONFIG form, string mask, string password)
         {
@@ -172,11 +181,7 @@ namespace DraleVo.Tests
             {
                 UI.get<IPTextBox>(f, "m_netmask_ebox").Text = mask;
                 click(f, "m_apply");
-            }, f =>
-            {
-                ((KEY_REQUEST_FORM)f).m_code.Text = password;
-                click(f, "m_ok");
-            }, UI.OK);
+            }, type_code(password), UI.OK);
             click(form, "m_edit");
         }
 
@@ -196,15 +201,6 @@ namespace DraleVo.Tests
                 wait_for_message("Update failed!");
                 Assert.Contains("|255.255.0.0|", File.ReadAllLines(m_cameras)[0]);
             });
-        }
-
-        private static Action<Form> type_code(string code)
-        {
-            return f =>
-            {
-                ((KEY_REQUEST_FORM)f).m_code.Text = code;
-                click(f, "m_ok");
-            };
         }
 
         [Fact]
