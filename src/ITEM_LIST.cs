@@ -307,8 +307,9 @@ namespace DraleVo
 
         private void m_item_list_KeyDown(object sender, KeyEventArgs e)
         {
-            // Marking every key handled stops the ListView's own arrow navigation and swallows all
-            // other keys. This way Up and Down go through the veto in IL_update_item_select.
+            // Marking every key handled swallows the keys. Where the ListView has already moved its
+            // own selection for an arrow key, the row is taken from the current serial below, so
+            // Up and Down still move one row and go through the veto in IL_update_item_select.
             e.Handled = true;
             int selected_idx;
 
@@ -318,8 +319,8 @@ namespace DraleVo
             }
             else
             {
-                // Assumes a row is selected whenever a current serial is set.
-                selected_idx = m_item_list.SelectedIndices[0];
+                // The current row, whatever the ListView shows as selected.
+                selected_idx = IL_find_serial_num(m_cur_serial_num);
             }
 
             if (e.KeyCode == Keys.Up)

@@ -143,10 +143,15 @@ namespace DraleVo.Tests
             UI.run(() =>
             {
                 ITEM_LIST items = new ITEM_LIST();
-                ListView list = list_of(items, "A1", "B2", "C3");
+                ListView list = list_of(items, "A1", "B2", "C3", "D4");
                 items.m_on_change_item += serial => serial != "C3";
-                Action<Keys> key = k => UI.call(list, "OnKeyDown", new KeyEventArgs(k));
                 Func<string> selected = () => string.Join(",", list.SelectedItems.Cast<ListViewItem>().Select(i => i.Text));
+                // A pressed key as the message loop delivers it: PreProcessMessage first, then WndProc.
+                Action<Keys> key = k =>
+                {
+                    Message m = Message.Create(list.Handle, 0x0100, (IntPtr)k, IntPtr.Zero);
+                    if (!list.PreProcessMessage(ref m)) UI.call(list, "WndProc", m);
+                };
 
                 key(Keys.Up);
                 Assert.Equal("", items.m_cur_serial_num);
@@ -154,6 +159,7 @@ namespace DraleVo.Tests
                 Assert.Equal("A1", items.m_cur_serial_num);
                 key(Keys.Down);
                 Assert.Equal("B2", items.m_cur_serial_num);
+                Assert.Equal("B2", selected());
                 key(Keys.Down);
                 Assert.Equal("B2", items.m_cur_serial_num);
                 Assert.Equal("B2", selected());
@@ -164,6 +170,10 @@ namespace DraleVo.Tests
                 JOB_TESTS.select(list, "A1");
                 key(Keys.Up);
                 Assert.Equal("A1", items.m_cur_serial_num);
+                JOB_TESTS.select(list, "D4");
+                key(Keys.Down);
+                Assert.Equal("D4", items.m_cur_serial_num);
+                Assert.Equal("D4", selected());
             });
         }
 
