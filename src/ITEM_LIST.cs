@@ -31,7 +31,9 @@ namespace DraleVo
             m_col_sorter.m_sort_column = 0;
             m_col_sorter.m_sort_order = SortOrder.Ascending;
 
-            m_Timer = new Timer();
+            // The timer belongs to components, so disposing the control stops it.
+            components = new System.ComponentModel.Container();
+            m_Timer = new Timer(components);
             m_Timer.Tick += new EventHandler(TimerEventProcessor);
             m_Timer.Interval = 1000;
             m_Timer.Start();

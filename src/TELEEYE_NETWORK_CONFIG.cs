@@ -267,7 +267,8 @@ namespace DraleVo
         }
 
         /// <summary>
-        /// Same flow as the factory reset, with an RID code as the prompt.
+        /// Same flow as the factory reset, with an RID code as the prompt; it asks for a password
+        /// reset.
         /// </summary>
         private void reset_pwd()
         {
@@ -299,7 +300,7 @@ namespace DraleVo
                 return;
             }
 
-            m_upnp.TEUPNP_set_factory_default(upnp_item.m_serial_num, serial_num);
+            m_upnp.TEUPNP_reset_password(upnp_item.m_serial_num, serial_num);
         }
         /// <summary>
         /// A response of 0 means success; any other value is reported as a failure.

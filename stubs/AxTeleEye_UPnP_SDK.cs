@@ -138,8 +138,19 @@ namespace AxTeleEye_UPnP_SDKLib
 
         public void TEUPNP_set_factory_default(string serial, string code)
         {
+            reset(serial, code, FACTORY_RESET);
+        }
+
+        public void TEUPNP_reset_password(string serial, string code)
+        {
+            reset(serial, code, RESET_PWD);
+        }
+
+        /// <summary>A reset succeeds when the camera supports it (its flag is not 0) and the code matches.</summary>
+        private void reset(string serial, string code, int flag)
+        {
             string[] f = find_camera(serial);
-            m_responses.Enqueue((short)(f != null && f[RESET_CODE] == code ? 0 : 1));
+            m_responses.Enqueue((short)(f != null && f[flag] != "0" && f[RESET_CODE] == code ? 0 : 1));
         }
 
         protected override void Dispose(bool disposing)

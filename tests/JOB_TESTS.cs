@@ -230,16 +230,17 @@ namespace DraleVo.Tests
         {
             UI.run(() =>
             {
-                TELEEYE_NETWORK_CONFIG form = start(camera("A1"));
+                // A camera that supports the password reset alone.
+                TELEEYE_NETWORK_CONFIG form = start(camera("A1", resets: "0|1"));
                 select(rows(form), "A1");
 
                 UI.answer(f =>
                 {
                     Assert.Equal("RID Code:", ((KEY_REQUEST_FORM)f).m_label.Text);
-                    type_code("RC2")(f);
+                    type_code("RC1")(f);
                 }, UI.YES, UI.OK);
                 click(form, "m_pwd_reset_action");
-                wait_for_message("Update failed!");
+                wait_for_message("Update successful!");
             });
         }
 

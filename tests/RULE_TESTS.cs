@@ -174,6 +174,17 @@ namespace DraleVo.Tests
                 key(Keys.Down);
                 Assert.Equal("D4", items.m_cur_serial_num);
                 Assert.Equal("D4", selected());
+
+                // A click on the empty space below the rows (Mono's item area) clears the selection, not the current row.
+                JOB_TESTS.select(list, "A1");
+                Control rows = UI.get<Control>(list, "item_control");
+                IntPtr below = (IntPtr)((rows.Height - 3) << 16 | 5);
+                UI.call(rows, "WndProc", Message.Create(rows.Handle, 0x0201, (IntPtr)1, below));
+                UI.call(rows, "WndProc", Message.Create(rows.Handle, 0x0202, IntPtr.Zero, below));
+                Assert.Equal("", selected());
+                key(Keys.Down);
+                Assert.Equal("B2", items.m_cur_serial_num);
+                Assert.Equal("B2", selected());
             });
         }
 
