@@ -63,7 +63,7 @@ namespace DraleVo
             this.m_item_list.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.m_item_list_ColumnClick);
             this.m_item_list.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_item_list_KeyDown);
             this.m_item_list.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.m_item_list_ItemDrag);
-            this.m_item_list.Click += new System.EventHandler(this.m_display_list_Click);
+            this.m_item_list.Click += new System.EventHandler(this.m_item_list_Click);
             // 
             // m_serial_num
             // 

@@ -193,7 +193,7 @@ namespace DraleVo
             m_item_list.Items[index].SubItems[6].Text = sup_factoryDefault.ToString();
             m_item_list.Items[index].SubItems[7].Text = sup_pwdReset.ToString();
         }
-        private void m_display_list_Click(object sender, EventArgs e)
+        private void m_item_list_Click(object sender, EventArgs e)
         {
             IL_update_item_select();
         }
@@ -218,17 +218,17 @@ namespace DraleVo
             }
             else if (selected_cnt <= 1) // find one item...
             {
-                String selected_network_name;
+                String selected_serial_num;
                 bool ok = false;
 
-                selected_network_name = m_item_list.SelectedItems[0].Text;
+                selected_serial_num = m_item_list.SelectedItems[0].Text;
                 // Clicking the row that is already current skips the handler, so it also takes the
                 // revert path and returns false.
-                if (!selected_network_name.Equals(m_cur_serial_num))
+                if (!selected_serial_num.Equals(m_cur_serial_num))
                 {
                     if (m_on_change_item != null)
                     {
-                        ok = m_on_change_item(selected_network_name);
+                        ok = m_on_change_item(selected_serial_num);
                     }
                 }
 
@@ -245,7 +245,7 @@ namespace DraleVo
                     return false;
                 }
 
-                m_cur_serial_num = selected_network_name;
+                m_cur_serial_num = selected_serial_num;
 
                 return true;
             }

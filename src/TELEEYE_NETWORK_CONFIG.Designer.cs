@@ -175,7 +175,7 @@ namespace DraleVo
             this.MainMenuStrip = this.m_menu;
             this.Name = "TELEEYE_NETWORK_CONFIG";
             this.Text = "TeleEye IP Setup Utility";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.TELEEYE_NETWORK_CONFIG_Load);
             this.m_menu.ResumeLayout(false);
             this.m_menu.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_upnp)).EndInit();

@@ -92,7 +92,7 @@ namespace DraleVo
         /// A failed connect only warns; the form stays open, and the actions stay disabled until a
         /// camera is selected.
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void TELEEYE_NETWORK_CONFIG_Load(object sender, EventArgs e)
         {
             short ret;
             ret = m_upnp.TEUPNP_connect();
@@ -252,10 +252,9 @@ namespace DraleVo
             
             if (rq_form.m_is_ok == false) return;
 
-            // This variable holds the typed code, not a serial.
-            string serial_num = rq_form.m_code.Text;
+            string reset_code = rq_form.m_code.Text;
 
-            if (serial_num.Length <= 0)
+            if (reset_code.Length <= 0)
             {
                 MessageBox.Show("Invalid registration code!\nPlease try again.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -263,7 +262,7 @@ namespace DraleVo
             }
             
             // The result is reported by the set-response event.
-            m_upnp.TEUPNP_set_factory_default(upnp_item.m_serial_num, serial_num);
+            m_upnp.TEUPNP_set_factory_default(upnp_item.m_serial_num, reset_code);
         }
 
         /// <summary>
@@ -291,16 +290,16 @@ namespace DraleVo
 
             if (rq_form.m_is_ok == false) return;
 
-            string serial_num = rq_form.m_code.Text;
+            string reset_code = rq_form.m_code.Text;
 
-            if (serial_num.Length <= 0)
+            if (reset_code.Length <= 0)
             {
                 MessageBox.Show("Invalid registration code!\nPlease try again.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 return;
             }
 
-            m_upnp.TEUPNP_reset_password(upnp_item.m_serial_num, serial_num);
+            m_upnp.TEUPNP_reset_password(upnp_item.m_serial_num, reset_code);
         }
         /// <summary>
         /// A response of 0 means success; any other value is reported as a failure.
