@@ -24,8 +24,7 @@ namespace DraleVo
             {
                 if (value != "" && value != null)
                 {
-                    string[] srcs = new string[5];
-                    srcs = value.ToString().Split(".".ToCharArray(), 5);
+                    string[] srcs = value.Split(".".ToCharArray(), 5);
                     m_box1.Text = srcs[0];
                     m_box2.Text = srcs.Length > 1 ? srcs[1] : "";
                 }
@@ -49,13 +48,12 @@ namespace DraleVo
 
         private void m_box2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 46 is '.', which is refused here. 8 is Backspace, which on an empty box returns
-            // focus to the first box.
-            if ((Int32)e.KeyChar == 46)
+            // A dot is refused here. Backspace on an empty box returns focus to the first box.
+            if (e.KeyChar == '.')
             {
                 e.Handled = true;
             }
-            if ((Int32)e.KeyChar == 8 && m_box2.Text.Length <= 0)
+            if (e.KeyChar == '\b' && m_box2.Text.Length <= 0)
             {
                 m_box1.Select();
             }

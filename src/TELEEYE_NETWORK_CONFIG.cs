@@ -60,7 +60,7 @@ namespace DraleVo
         /// </summary>
         private bool il_on_change_item(string serial_num)
         {
-            UPNP_ITEM item = (UPNP_ITEM)get_item(serial_num);
+            UPNP_ITEM item = get_item(serial_num);
             update_detail_list( item );
             return true;
         }
@@ -122,11 +122,10 @@ namespace DraleVo
         }
 
         /// <summary>
-        /// Returns the struct boxed as object, so callers cast it back. For a null or empty serial
-        /// the struct is left at its defaults, including a null m_serial_num, and the control is
-        /// not queried.
+        /// For a null or empty serial the struct is left at its defaults, including a null
+        /// m_serial_num, and the control is not queried.
         /// </summary>
-        private object get_item(string serial_num)
+        private UPNP_ITEM get_item(string serial_num)
         {
             UPNP_ITEM upnp_item = new UPNP_ITEM();
             if (serial_num == null || serial_num.Equals("")) return upnp_item;
@@ -177,8 +176,8 @@ namespace DraleVo
            
             m_slink_adv_setting.Enabled = (upnp_item.m_surelink_enable == 1);
             m_open_web_page.Enabled = (true);
-            m_factory_reset_action.Enabled = ((upnp_item.m_factoryReset_enable==0)?false:true);
-            m_pwd_reset_action.Enabled = ((upnp_item.m_resetPwd_enable == 0) ? false : true);
+            m_factory_reset_action.Enabled = (upnp_item.m_factoryReset_enable != 0);
+            m_pwd_reset_action.Enabled = (upnp_item.m_resetPwd_enable != 0);
 
             m_edit.Enabled = true;
         }
@@ -191,7 +190,7 @@ namespace DraleVo
         {
             if (m_item_list.m_cur_serial_num.Equals("")) return;
             
-            UPNP_ITEM upnp_item = (UPNP_ITEM)get_item(m_item_list.m_cur_serial_num);
+            UPNP_ITEM upnp_item = get_item(m_item_list.m_cur_serial_num);
             ITEM_EDIT item_edit = new ITEM_EDIT( upnp_item );
 
             item_edit.ShowDialog();
@@ -239,7 +238,7 @@ namespace DraleVo
 
             }
 
-            UPNP_ITEM upnp_item = (UPNP_ITEM)get_item(m_item_list.m_cur_serial_num);
+            UPNP_ITEM upnp_item = get_item(m_item_list.m_cur_serial_num);
 
             if (upnp_item.m_serial_num.Equals("")) return;
 
@@ -277,7 +276,7 @@ namespace DraleVo
                 return;
             }
 
-            UPNP_ITEM upnp_item = (UPNP_ITEM)get_item(m_item_list.m_cur_serial_num);
+            UPNP_ITEM upnp_item = get_item(m_item_list.m_cur_serial_num);
 
             if (upnp_item.m_serial_num.Equals("")) return;
 
@@ -350,7 +349,7 @@ namespace DraleVo
 
         private void open_webpage(string serial_num)
         {
-            UPNP_ITEM item = (UPNP_ITEM)get_item( serial_num );
+            UPNP_ITEM item = get_item( serial_num );
             IPAddress address;
             // Only a parsed IPv4 address is passed on, so the browser receives a normalised
             // address string instead of whatever text the camera reported.
@@ -402,29 +401,29 @@ namespace DraleVo
 	        {
 		        // The split limit of 4 puts any extra dots into the last part, which then fails to
 		        // parse and lands in the catch.
-		        string[] temp=ip1.ToString().Split(".".ToCharArray(),4);
+		        string[] temp=ip1.Split(".".ToCharArray(),4);
 		        if(temp.Length != 4) return false;
 		        int[] ip_temp1=new int[4];
 		        for(int i=0;i<4;i++)
 		        {
-			        ip_temp1[i]=(int)Convert.ToInt16(temp[i]);
+			        ip_temp1[i]=Convert.ToInt16(temp[i]);
 		        }
 
 
-		        temp=ip2.ToString().Split(".".ToCharArray(),4);
+		        temp=ip2.Split(".".ToCharArray(),4);
 		        if(temp.Length != 4) return false;
 		        int[] ip_temp2=new int[4];
 		        for(int i=0;i<4;i++)
 		        {
-			        ip_temp2[i]=(int)Convert.ToInt16(temp[i]);
+			        ip_temp2[i]=Convert.ToInt16(temp[i]);
 		        }
 
-		        temp=mask.ToString().Split(".".ToCharArray(),4);
+		        temp=mask.Split(".".ToCharArray(),4);
 		        if(temp.Length != 4) return false;
 		        int[] ip_mask=new int[4];
 		        for(int i=0;i<4;i++)
 		        {
-			        ip_mask[i]=(int)Convert.ToInt16(temp[i]);
+			        ip_mask[i]=Convert.ToInt16(temp[i]);
 		        }
 
 		        // Each octet is masked before comparing, so only the network part has to match;
